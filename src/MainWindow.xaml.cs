@@ -62,9 +62,9 @@ namespace DiagramSaveAndLoad
                 {
                     using (StreamReader reader = new StreamReader(stream))
                     {
-                        string serializedDigram = reader.ReadToEnd();
+                        string serializedDiagram = reader.ReadToEnd();
                         // Load replaces the current diagram with the one read from the file.
-                        this.diagram.Load(serializedDigram);
+                        this.diagram.Load(serializedDiagram);
                     }
                 }
 
